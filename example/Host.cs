@@ -16,8 +16,9 @@ var module = new PerkModule_HoldDrop_Teleport(0.05f, new() { crosshairImage = im
     crosshairSprites = sprites,
 };
 typeof(Plugin).GetMethod("Awake", Private)!.Invoke(new Plugin(), null);
+var update = module.GetType().GetMethod("Update", Private)!;
 for (var frame = 1; frame <= 3; frame++)
 {
-    typeof(PerkModule_HoldDrop_Teleport).GetMethod("Update", Private)!.Invoke(module, null);
+    update.Invoke(module, null);
     Console.WriteLine($"Frame {frame}: {img.color}, last sprite {img.sprite == sprites[1]}, scale {img.transform.localScale}");
 }
