@@ -8,7 +8,6 @@ using BepInEx.Logging;
 using HarmonyLib;
 using System;
 using System.Reflection;
-using UnityEngine.UI;
 
 namespace AccessibleAwakening;
 
