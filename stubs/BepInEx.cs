@@ -12,7 +12,7 @@ namespace BepInEx
 
     public abstract class BaseUnityPlugin : UnityEngine.MonoBehaviour
     {
-        protected Logging.ManualLogSource Logger => new(GetType().GetCustomAttribute<BepInPlugin>().Name);
+        protected Logging.ManualLogSource Logger => field ??= new(GetType().GetCustomAttribute<BepInPlugin>().Name);
     }
 }
 
